@@ -130,6 +130,7 @@ namespace DiversityScientificTerms
                 this.buttonChild.Text = "Create a INFERIOR dataset to\r\n" + DisplayText;
                 this.buttonCopy.Text = "Create a COPY of dataset\r\n" + DisplayText;
                 this.buttonSynonym.Text = "Create a SYNONYM of\r\n" + DisplayText;
+                this._RepresentationID = (int)RepresentationID;
                 this.initHierarchies((int)RepresentationID);
                 _CopyMode = CopyMode.Synonym;
             }

@@ -22,7 +22,7 @@ namespace DiversityScientificTerms
                 // A single argument must be an integer, or Int32.Parse throws before any window
                 // opens.
                 Int32 Parameter = Int32.Parse(args[0]);
-                Application.Run();
+                Application.Run(new FormDiversityScientificTerms(Parameter));
             }
             else
                 Application.Run(new FormDiversityScientificTerms(args));

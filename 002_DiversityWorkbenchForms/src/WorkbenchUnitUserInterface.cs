@@ -1,0 +1,9 @@
+namespace DiversityWorkbench
+{
+    /// <summary>
+    /// Marks the main window of a module of the workbench
+    /// </summary>
+    public interface WorkbenchUnitUserInterface
+    {
+    }
+}
