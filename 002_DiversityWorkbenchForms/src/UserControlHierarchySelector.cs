@@ -96,8 +96,11 @@ namespace DiversityWorkbench
                 form.StartPosition = FormStartPosition.CenterParent;
                 form.ClientSize = new System.Drawing.Size(FormFunctions.DiplayZoomCorrected(300), FormFunctions.DiplayZoomCorrected(400));
                 tree.NodeMouseDoubleClick += (s, a) => form.DialogResult = DialogResult.OK;
-                if (form.ShowDialog(this) == DialogResult.OK && tree.SelectedNode != null)
-                    this._ComboBox.SelectedValue = ((DataRow)tree.SelectedNode.Tag)[this._ValueColumn];
+                // The picked node is kept as it is selected: Mono's TreeView forgets its selection once the dialog closes.
+                TreeNode picked = null;
+                tree.AfterSelect += (s, a) => picked = a.Node;
+                if (form.ShowDialog(this) == DialogResult.OK && picked != null)
+                    this._ComboBox.SelectedValue = ((DataRow)picked.Tag)[this._ValueColumn];
             }
         }
     }
