@@ -22,6 +22,12 @@ namespace DiversityScientificTerms.Tests
                 Assert.Equal(new[] { "English", "German" }, ((DataTable)Reflection.Get<ComboBox>(f, "comboBoxLanguage").DataSource).AsEnumerable().Select(r => r["DisplayText"].ToString()));
                 Assert.Equal("de", f.LanguageCode);
                 Assert.True(Reflection.Get<SplitContainer>(f, "splitContainerMain").Panel1Collapsed);
+                f.Show();
+                TextBox textBoxTerm = Reflection.Get<TextBox>(f, "textBoxTerm");
+                Assert.True(textBoxTerm.Enabled);
+                textBoxTerm.Text = "Wölfe";
+                Assert.True(Reflection.Get<DiversityWorkbench.UserControlDialogPanel>(f, "userControlDialogPanel").buttonOK.Enabled);
+                Assert.Equal("Wölfe", f.DisplayText);
             }
         }
 

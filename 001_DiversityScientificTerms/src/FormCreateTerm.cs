@@ -143,6 +143,7 @@ namespace DiversityScientificTerms
                 // this terminology, not all enabled languages.
                 this._TermID = (int)TermID;
                 _CopyMode = CopyMode.ChildTerm;
+                this.splitContainerTermRepresentation.Enabled = true;
             }
             // Without selector trees only the entry fields remain, so the dialog is shortened.
             if (RepresentationID == null)
