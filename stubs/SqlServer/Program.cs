@@ -171,7 +171,7 @@ class Session
         w.UInt16(1 + 4 + 1 + program.Length + 4);
         w.Write((byte)1);
         w.Write(new byte[] { 0x74, 0x00, 0x00, 0x04 });
-        w.Write((byte)(byte)(program.Length / 2));
+        w.Write((byte)(program.Length / 2));
         w.Write(program);
         w.Write(new byte[] { 16, 0, 0, 0 });
         w.Done(0xFD, 0, 0);
