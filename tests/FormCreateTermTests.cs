@@ -10,21 +10,24 @@ namespace DiversityScientificTerms.Tests
     public class FormCreateTermTests
     {
         [Fact]
-        public void WithATermIDOnlyItMakesAChildInALanguageTheTerminologyUses()
+        public void WithATermIDOnlyItMakesACopyInALanguageTheTerminologyUses()
         {
-            int terminology = Database.Terminology("Child " + Guid.NewGuid());
+            int terminology = Database.Terminology("Copy " + Guid.NewGuid());
             int term = Database.Term(terminology);
             Database.Representation(terminology, term, "Hunde", "de");
             Database.Representation(terminology, term, "Dogs", "en");
             using (FormCreateTerm f = new FormCreateTerm(terminology, term, null, "Hunde", "de", FormCreateTerm.CopyMode.NewTerm))
             {
-                Assert.Equal(FormCreateTerm.CopyMode.ChildTerm, f.Copy_Mode);
+                Assert.Equal(FormCreateTerm.CopyMode.CopyTerm, f.Copy_Mode);
                 Assert.Equal(new[] { "English", "German" }, ((DataTable)Reflection.Get<ComboBox>(f, "comboBoxLanguage").DataSource).AsEnumerable().Select(r => r["DisplayText"].ToString()));
                 Assert.Equal("de", f.LanguageCode);
                 Assert.True(Reflection.Get<SplitContainer>(f, "splitContainerMain").Panel1Collapsed);
                 f.Show();
                 TextBox textBoxTerm = Reflection.Get<TextBox>(f, "textBoxTerm");
                 Assert.True(textBoxTerm.Enabled);
+                ComboBox comboBoxLanguage = Reflection.Get<ComboBox>(f, "comboBoxLanguage");
+                comboBoxLanguage.Text = "Engl";
+                Assert.Equal("German", comboBoxLanguage.Text);
                 textBoxTerm.Text = "Wölfe";
                 Assert.True(Reflection.Get<DiversityWorkbench.UserControlDialogPanel>(f, "userControlDialogPanel").buttonOK.Enabled);
                 Assert.Equal("Wölfe", f.DisplayText);

@@ -71,6 +71,24 @@ namespace DiversityScientificTerms.Tests
             }
             using (FormDiversityScientificTerms f = new FormDiversityScientificTerms(-1))
                 Assert.Null(Tree(f).SelectedNode);
+            // The program started with that ID alone opens the window on it and ends when it is closed
+            TreeNode started = null;
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                Application.Idle -= idle;
+                FormDiversityScientificTerms main = Application.OpenForms.OfType<FormDiversityScientificTerms>().FirstOrDefault();
+                if (main == null)
+                {
+                    Application.ExitThread();
+                    return;
+                }
+                started = Tree(main).SelectedNode;
+                main.Close();
+            };
+            Application.Idle += idle;
+            typeof(FormDiversityScientificTerms).Assembly.GetType("DiversityScientificTerms.Program").GetMethod("Main", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, new object[] { new[] { childLatin.ToString() } });
+            Assert.Equal(childLatin, Row(started).Field<int>("RepresentationID"));
         }
 
         [Fact]

@@ -87,6 +87,7 @@ namespace DiversityScientificTerms
             // comboBoxLanguage
             // 
             this.comboBoxLanguage.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.comboBoxLanguage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxLanguage.FormattingEnabled = true;
             this.comboBoxLanguage.Location = new System.Drawing.Point(3, 58);
             this.comboBoxLanguage.Margin = new System.Windows.Forms.Padding(3, 4, 3, 3);

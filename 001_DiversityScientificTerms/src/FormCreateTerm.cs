@@ -142,7 +142,7 @@ namespace DiversityScientificTerms
                 // Setting _TermID makes setLanguageFilterList offer only languages already used in
                 // this terminology, not all enabled languages.
                 this._TermID = (int)TermID;
-                _CopyMode = CopyMode.ChildTerm;
+                _CopyMode = CopyMode.CopyTerm;
                 this.splitContainerTermRepresentation.Enabled = true;
             }
             // Without selector trees only the entry fields remain, so the dialog is shortened.
