@@ -19,13 +19,13 @@ namespace DiversityScientificTerms.Tests
             using (FormCreateTerm f = new FormCreateTerm(terminology, term, null, "Hunde", "de", FormCreateTerm.CopyMode.NewTerm))
             {
                 Assert.Equal(FormCreateTerm.CopyMode.CopyTerm, f.Copy_Mode);
-                Assert.Equal(new[] { "English", "German" }, ((DataTable)Reflection.Get<ComboBox>(f, "comboBoxLanguage").DataSource).AsEnumerable().Select(r => r["DisplayText"].ToString()));
+                ComboBox comboBoxLanguage = Reflection.Get<ComboBox>(f, "comboBoxLanguage");
+                Assert.Equal(new[] { "English", "German" }, ((DataTable)comboBoxLanguage.DataSource).AsEnumerable().Select(r => r["DisplayText"].ToString()));
                 Assert.Equal("de", f.LanguageCode);
                 Assert.True(Reflection.Get<SplitContainer>(f, "splitContainerMain").Panel1Collapsed);
                 f.Show();
                 TextBox textBoxTerm = Reflection.Get<TextBox>(f, "textBoxTerm");
                 Assert.True(textBoxTerm.Enabled);
-                ComboBox comboBoxLanguage = Reflection.Get<ComboBox>(f, "comboBoxLanguage");
                 comboBoxLanguage.Text = "Engl";
                 Assert.Equal("German", comboBoxLanguage.Text);
                 textBoxTerm.Text = "Wölfe";
