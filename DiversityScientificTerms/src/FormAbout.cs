@@ -26,7 +26,6 @@ namespace DiversityScientificTerms
 		/// </summary>
 		protected void setDescription()
 		{
-			string AppName = System.Reflection.Assembly.GetExecutingAssembly().GetName().Name;
 			Assembly assm = Assembly.GetExecutingAssembly();
 			if(Attribute.IsDefined(assm, typeof(AssemblyDescriptionAttribute)))
 			{

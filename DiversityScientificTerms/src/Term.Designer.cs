@@ -30,8 +30,7 @@ namespace DiversityScientificTerms
             {
                 if (_ImageListLanguage == null)
                 {
-                    Term T = new Term();
-                    _ImageListLanguage = T.imageListLanguage;
+                    _ImageListLanguage = new Term().imageListLanguage;
                 }
                 return _ImageListLanguage;
             }
