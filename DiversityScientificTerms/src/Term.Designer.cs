@@ -38,7 +38,7 @@ namespace DiversityScientificTerms
 
         public static Int32 LanguageImageIndex(String LanguageCode)
         {
-            Int32 Index = 0;
+            Int32 Index = (Int32)Language.NULL;
             switch (LanguageCode.ToLower())
             {
                 case "en":
